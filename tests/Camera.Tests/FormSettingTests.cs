@@ -65,6 +65,7 @@ namespace Camera.Tests
                 {
                     string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
                     box.Invoke(new MethodInvoker(box.Close));
+                    // Let the box's thread finish with it before the form's OnClosed aborts that thread.
                     while (box.IsHandleCreated)
                     {
                         Thread.Sleep(10);
