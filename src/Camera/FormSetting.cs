@@ -110,11 +110,12 @@ namespace Camera
          * **/
         private void UdpSendThread()
         {
-            // Polls cmd_status every 100 ms and runs at most one command per pass. Every case puts
-            // cmd_status back to 0, so one click sends once, even when validation rejects the
-            // input.
+            // Polls cmd_status every 100 ms and runs at most one command per pass. Every case first
+            // puts cmd_status back to 0, so one click sends once, even when validation rejects the
+            // input, and a click while a command is sent or its box is open stays queued.
             string tempParam = null;
             int status = -1;
+            int fps, width, height;
             CONFIG_PARAMS configParams = new CONFIG_PARAMS();
             while (!isStop)
             {
@@ -122,8 +123,9 @@ namespace Camera
                 {
                     case CMD_CHANGE_NAME:
                         {
-                            tempParam = tb_WifiName.Text.ToString();
-                            if (tb_WifiName.Text.Length > 0)
+                            this.cmd_status = 0;
+                            tempParam = BoxText(tb_WifiName);
+                            if (tempParam.Length > 0)
                             {
                                 status = SendChangeName(tempParam);
                                 // The native call returns a positive value on success; zero or
@@ -141,15 +143,15 @@ namespace Camera
                             {
                                 MessageBox.Show("Wifi名称不能为空！");
                             }
-                            this.cmd_status = 0;
                         }
                         break;
                     case CMD_CHANGE_PASS:
                         {
-                            tempParam = tb_Password.Text.ToString();
+                            this.cmd_status = 0;
+                            tempParam = BoxText(tb_Password);
                             // Fewer than 8 characters is rejected without sending; "abc123" only
                             // shows the warning.
-                            if (tb_Password.Text.Length >= 8)
+                            if (tempParam.Length >= 8)
                             {
                                 status = SendChangePass(tempParam);
                                 if (status > 0)
@@ -165,12 +167,13 @@ namespace Camera
                             {
                                 MessageBox.Show("密码不能小于8位！");
                             }
-                            this.cmd_status = 0;
                         }
                         break;
                     case CMD_CHANGE_FPS:
                         {
-                            if (tb_VideoFps.Text.Length == 0 || tb_Width.Text.Length == 0 || tb_Height.Text.Length == 0)
+                            this.cmd_status = 0;
+                            // An empty box, or a number too long for an int, is rejected without sending.
+                            if (!Int32.TryParse(BoxText(tb_VideoFps), out fps) || !Int32.TryParse(BoxText(tb_Width), out width) || !Int32.TryParse(BoxText(tb_Height), out height))
                             {
                                 MessageBox.Show("分辨率或者帧率格式不正确！请从新输入。");
                             }
@@ -178,7 +181,7 @@ namespace Camera
                             {
                                 // Arguments go in the native order fps, width, height; the default
                                 // boxes send SendChangeFpsRes(25, 640, 480).
-                                status = SendChangeFpsRes(Int32.Parse(tb_VideoFps.Text), Int32.Parse(tb_Width.Text), Int32.Parse(tb_Height.Text));
+                                status = SendChangeFpsRes(fps, width, height);
                                 if (status > 0)
                                 {
                                     this.send_status = CMD_CHANGE_FPS;
@@ -189,12 +192,11 @@ namespace Camera
                                 }
 
                             }
-
-                            this.cmd_status = 0;
                         }
                         break;
                     case CMD_PASS_CLEAR:
                         {
+                            this.cmd_status = 0;
                             status = SendClearPass();
                             if (status > 0)
                             {
@@ -204,12 +206,11 @@ namespace Camera
                             {
                                 this.send_status = 0;
                             }
-
-                            this.cmd_status = 0;
                         }
                         break;
                     case CMD_REBOOT:
                         {
+                            this.cmd_status = 0;
                             status = SendReboot();
                             if (status > 0)
                             {
@@ -219,13 +220,12 @@ namespace Camera
                             {
                                 this.send_status = 0;
                             }
-
-                            this.cmd_status = 0;
                         }
                         break;
 
                     case CMD_GET_RESOLUTION://获取可用的分辨率帧率
                         {
+                            this.cmd_status = 0;
                             IntPtr p=getResolutionParmas();
 
                             // Copies the native block into configParams; the pointer itself is not
@@ -250,7 +250,6 @@ namespace Camera
                             {
                                 this.send_status = 0;
                             }
-                            this.cmd_status = 0;
                         }
                         break;
 
@@ -265,48 +264,48 @@ namespace Camera
          * **/
         private void UdpRecvThread()
         {
-            // Polls send_status every 100 ms, shows one message and resets it to -1 so each result
-            // is shown once. MessageBox.Show blocks this thread until the box is closed, so later
-            // results wait.
+            // Polls send_status every 100 ms, resets it to -1 and shows one message, so each result
+            // is shown once. MessageBox.Show blocks this thread until the box is closed, so a result
+            // stored meanwhile waits and is shown next.
             while (!isStop)
             {
                 switch (this.send_status)
                 {
                     case CMD_CHANGE_NAME:
                         {
-                            MessageBox.Show("修改Wifi名称成功！");
                             this.send_status = -1;
+                            MessageBox.Show("修改Wifi名称成功！");
                         }
                         break;
                     case CMD_CHANGE_PASS:
                         {
-                            MessageBox.Show("修改Wifi密码成功");
                             this.send_status = -1;
+                            MessageBox.Show("修改Wifi密码成功");
                         }
                         break;
                     case CMD_PASS_CLEAR:
                         {
-                            MessageBox.Show("清除密码成功！");
                             this.send_status = -1;
+                            MessageBox.Show("清除密码成功！");
                         }
                         break;
                     case CMD_CHANGE_FPS:
                         {
-                            MessageBox.Show("修改分辨率和帧率成功！");
                             this.send_status = -1;
+                            MessageBox.Show("修改分辨率和帧率成功！");
                         }
                         break;
                     case CMD_REBOOT:
                         {
-                            MessageBox.Show("重启设备成功！");
                             this.send_status = -1;
+                            MessageBox.Show("重启设备成功！");
                         }
                         break;
 
                     case 0:
                         {
-                            MessageBox.Show("发送失败。");
                             this.send_status = -1;
+                            MessageBox.Show("发送失败。");
                         }
                         break;
                     case CMD_GET_RESOLUTION:
@@ -367,6 +366,12 @@ namespace Camera
 
             CloseSocket();
             base.OnClosed(e);
+        }
+
+        /// <summary>Reads a box's text on the UI thread, for the send thread.</summary>
+        private string BoxText(TextBox box)
+        {
+            return (string)this.Invoke(new Func<string>(() => box.Text));
         }
 
         private void tb_Width_KeyPress(object sender, KeyPressEventArgs e)

@@ -47,6 +47,11 @@ namespace Camera.Tests
         private string Take(string answer)
         {
             IPEndPoint from = null;
+            // The send thread reads the boxes through the form's thread, which is this one.
+            for (int i = 0; i < 300 && camera.Available == 0; i++, Thread.Sleep(10))
+            {
+                Application.DoEvents();
+            }
             byte[] command = camera.Receive(ref from);
             if (answer != null)
             {
@@ -60,6 +65,7 @@ namespace Camera.Tests
         {
             for (int i = 0; i < 50; i++, Thread.Sleep(100))
             {
+                Application.DoEvents();
                 Form box = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
                 if (box != null)
                 {
@@ -107,6 +113,10 @@ namespace Camera.Tests
             Assert.Equal("密码不能小于8位！", Message());
 
             ((TextBox)Field("tb_Width")).Text = "";
+            Click("btn_ChangeFps");
+            Assert.Equal("分辨率或者帧率格式不正确！请从新输入。", Message());
+
+            ((TextBox)Field("tb_Width")).Text = "99999999999";
             Click("btn_ChangeFps");
             Assert.Equal("分辨率或者帧率格式不正确！请从新输入。", Message());
 
