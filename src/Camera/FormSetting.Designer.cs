@@ -28,7 +28,7 @@ namespace Camera
             this.tb_Height = new System.Windows.Forms.TextBox();
             this.btn_Reboot = new System.Windows.Forms.Button();
             this.label_Mul = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btn_GetResolution = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // btn_ChangeName
@@ -145,16 +145,16 @@ namespace Camera
             this.label_Mul.TabIndex = 13;
             this.label_Mul.Text = "*";
             // 
-            // button1
+            // btn_GetResolution
             // 
-            this.button1.Font = new System.Drawing.Font("华文细黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.button1.Location = new System.Drawing.Point(177, 179);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(109, 27);
-            this.button1.TabIndex = 14;
-            this.button1.Text = "getResolition";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btn_GetResolution.Font = new System.Drawing.Font("华文细黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btn_GetResolution.Location = new System.Drawing.Point(177, 179);
+            this.btn_GetResolution.Name = "btn_GetResolution";
+            this.btn_GetResolution.Size = new System.Drawing.Size(109, 27);
+            this.btn_GetResolution.TabIndex = 14;
+            this.btn_GetResolution.Text = "getResolition";
+            this.btn_GetResolution.UseVisualStyleBackColor = true;
+            this.btn_GetResolution.Click += new System.EventHandler(this.btn_GetResolution_Click);
             // 
             // FormSetting
             // 
@@ -162,7 +162,7 @@ namespace Camera
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ClientSize = new System.Drawing.Size(472, 262);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btn_GetResolution);
             this.Controls.Add(this.label_Mul);
             this.Controls.Add(this.btn_Reboot);
             this.Controls.Add(this.tb_Height);
@@ -196,6 +196,6 @@ namespace Camera
         private System.Windows.Forms.TextBox tb_Height;
         private System.Windows.Forms.Button btn_Reboot;
         private System.Windows.Forms.Label label_Mul;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btn_GetResolution;
     }
 }

@@ -399,7 +399,7 @@ namespace Camera
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btn_GetResolution_Click(object sender, EventArgs e)
         {
             this.cmd_status = CMD_GET_RESOLUTION;
         }

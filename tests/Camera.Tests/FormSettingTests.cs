@@ -88,7 +88,7 @@ namespace Camera.Tests
         [InlineData("btn_PassClear", null, null, "CLEARPASS", "OK", "清除密码成功！")]
         [InlineData("btn_ChangeFps", null, null, "FPSRES 25 640 480", "OK", "修改分辨率和帧率成功！")]
         [InlineData("btn_Reboot", null, null, "REBOOT", "OK", "重启设备成功！")]
-        [InlineData("button1", null, null, "MODES", "OK 640x480@25 1280x720@30",
+        [InlineData("btn_GetResolution", null, null, "MODES", "OK 640x480@25 1280x720@30",
             "count:2\nwidth:640 height:480 frameRate:25\nwidth:1280 height:720 frameRate:30")]
         public void ButtonSendsItsCommandAndReportsSuccess(string button, string box, string text, string command, string answer, string message)
         {
@@ -130,7 +130,7 @@ namespace Camera.Tests
             Assert.Equal("REBOOT", Take("ERR"));
             Assert.Equal("发送失败。", Message());
 
-            Click("button1");
+            Click("btn_GetResolution");
             Assert.Equal("MODES", Take("ERR"));
             Assert.Equal("发送失败。", Message());
 
