@@ -376,8 +376,8 @@ namespace Camera
 
         private void tb_Width_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only digits and backspace (char 8) reach the box; any other key is swallowed.
-            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)8)
+            // Only digits and backspace reach the box; any other key is swallowed.
+            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }
@@ -385,7 +385,7 @@ namespace Camera
 
         private void tb_Height_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)8)
+            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }
@@ -393,7 +393,7 @@ namespace Camera
         }
         private void tb_VideoFps_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)8)
+            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }
